@@ -1,0 +1,47 @@
+using UnityEngine;
+
+	public class N_ChartBoost : IAds
+	{
+     public  bool hasAd = false;
+    private static N_ChartBoost _instance;
+    public N_ChartBoost() { }
+
+        /// <summary>
+        /// Lazy singleton. ini runs once, when the first instance is made.
+        /// </summary>
+        public static N_ChartBoost Instance()
+        {
+            if (_instance == null)
+            {
+                _instance = new N_ChartBoost();
+                _instance.ini();
+            }
+            return _instance;
+
+        }
+
+        public void ini()
+        {
+         
+        }
+
+        public void LoadAds()
+        {
+            
+        }
+    public void ShowAds()
+
+    {
+
+        
+    }
+
+    /// <summary>
+    /// Reports the hasAd field. Nothing in this class sets it to true.
+    /// </summary>
+    public bool IsAviableIntersitial()
+    {
+
+        return hasAd;
+    }
+}

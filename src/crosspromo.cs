@@ -1,0 +1,56 @@
+using UnityEngine;
+
+/// <summary>
+/// Every call builds a new Java class handle and fetches the current activity again. Nothing is
+/// cached.
+/// </summary>
+public class crosspromo : MonoBehaviour
+{
+
+	public void LoadAdsInters()
+	{
+		// Players with productPurchased set to 1 get no ads. LogEvent has no such check.
+		if (PlayerPrefs.GetInt("productPurchased") == 1)
+		{
+			return;
+		}
+
+		AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+
+		AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+
+		unityPlayer.CallStatic("LoadAds", activity);
+	}
+
+	//call intersitial action 
+	public void DisplayAds()
+	{
+		if (PlayerPrefs.GetInt("productPurchased") == 1)
+		{
+			return;
+		}
+
+		string name = "q";
+
+		AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+
+		AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+
+		// Passes the activity and a fixed name string to the bridge's static Call method.
+		unityPlayer.CallStatic("Call", activity, name);
+	}
+
+	public void LogEvent(string name)
+	{
+		string n = name;
+
+		AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+
+		AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+
+		unityPlayer.CallStatic("LogEvent", activity, n);
+	}
+}
