@@ -13,6 +13,8 @@ public class AdsConfig : MonoBehaviour
 
 	public static string IronSource = "YOUR_IRONSOURCE_APP_KEY";
 
+	public static string UnityGameID = "YOUR_UNITY_GAME_ID";
+
 	public static string privacyLink = "http://privacy-policy.example/";
 
     /// <summary>

@@ -60,11 +60,24 @@ public class FB_Banner : Ibanner
 
 	public void loadBanner()
 	{
+		if (adView != null)
+		{
+			adView.Dispose();
+		}
+		adView = new AdView(AdsConfig.FacebookAdID_Banner, AdSize.BANNER_HEIGHT_50);
+		adView.Register(_gameobject);
+		adView.AdViewDidLoad = OnBannerLoaded;
+		adView.AdViewDidFailWithError = errorCallback = OnBannerFailed;
+		adView.AdViewWillLogImpression = firstCallback = OnBannerImpression;
+		adView.AdViewDidClick = secondCallback = OnBannerClicked;
+		adView.LoadAd();
 	}
 
 
 	public void ShowBanner()
 	{
+		currentAdViewPosition = AdPosition.BOTTOM;
+		adView.Show(currentAdViewPosition);
 	}
 
 

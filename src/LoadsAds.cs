@@ -13,6 +13,7 @@ public class LoadsAds : MonoBehaviour
 
     void Show(string msg)
     {
+        text.text += msg + "\n";
     }
 
     // Start is called before the first frame update
@@ -38,10 +39,18 @@ public class LoadsAds : MonoBehaviour
 
     public void LoadBanner()
     {
+        if(PlayerPrefs.GetInt("productPurchased") == 1){
+            return;
+        }
+        FB_Banner.Instance(gameObject).loadBanner();
     }
 
     public void ShowBanner()
     {
+        if(PlayerPrefs.GetInt("productPurchased") == 1){
+            return;
+        }
+        FB_Banner.Instance(gameObject).ShowBanner();
     }
 
     public void HideBanner()
@@ -49,12 +58,40 @@ public class LoadsAds : MonoBehaviour
         if(PlayerPrefs.GetInt("productPurchased") == 1){
             return;
         }
-        FB_Banner.Instance(gameObject).hasBanner();
+        FB_Banner.Instance(gameObject).HideBanner();
     }
     #region Intersitial
 
     public void LoadAd()
     {
+        if(PlayerPrefs.GetInt("productPurchased") == 1){
+            return;
+        }
+        for (int i = 0; i < _NetWorks.Count; i++)
+        {
+            NetworkType network = _NetWorks.Dequeue();
+            _NetWorks.Enqueue(network);
+            IAds ads = Ads(network);
+            if (ads.IsAviableIntersitial())
+            {
+                ads.ShowAds();
+                return;
+            }
+            ads.LoadAds();
+        }
+    }
+
+    IAds Ads(NetworkType network)
+    {
+        switch (network)
+        {
+            case NetworkType.Facebook: return N_FacebookAds.Instance(gameObject);
+            case NetworkType.UnityAd: return N_UnityAds.Instance();
+            case NetworkType.AppLovin: return N_AppLovin.Instance();
+            case NetworkType.ChartBoost: return N_ChartBoost.Instance();
+            case NetworkType.Ironsorce: return N_IronSorce.Instance();
+            default: return N_CustomAds.Instance();
+        }
     }
 
     public void printQueuePeek()
@@ -76,10 +113,12 @@ public class LoadsAds : MonoBehaviour
 
     public void LoadChartBoost()
     {
+        N_ChartBoost.Instance().LoadAds();
     }
 
     public void ShowChartBoost()
     {
+        N_ChartBoost.Instance().ShowAds();
     }
     #endregion
 
@@ -98,10 +137,12 @@ public class LoadsAds : MonoBehaviour
 
     public void LoadUnityAd()
     {
+        N_UnityAds.Instance().LoadAds();
     }
 
     public void ShowUnityAd()
     {
+        N_UnityAds.Instance().ShowAds();
     }
     #endregion
 

@@ -25,15 +25,18 @@ public class N_AppLovin : IAds
     public void ini()
     {
         AppLovin.InitializeSdk();
+        LoadAds();
     }
     public void LoadAds()
     {
+        AppLovin.PreloadInterstitial();
     }
 
     public void ShowAds()
 
     {
-           }
+        AppLovin.ShowInterstitial();
+    }
     public bool IsAviableIntersitial()
     {
        // Asks AppLovin whether an interstitial is preloaded, passing null.

@@ -22,22 +22,22 @@ using UnityEngine;
 
         public void ini()
         {
-         
+            LoadAds();
         }
 
         public void LoadAds()
         {
-            
+            ChartboostSDK.Chartboost.cacheInterstitial(ChartboostSDK.CBLocation.Default);
         }
     public void ShowAds()
 
     {
-
-        
+        ChartboostSDK.Chartboost.showInterstitial(ChartboostSDK.CBLocation.Default);
+        hasAd = false;
     }
 
     /// <summary>
-    /// Reports the hasAd field. Nothing in this class sets it to true.
+    /// Reports the hasAd field, which LoadsAds.didCacheInterstitial sets when Chartboost caches.
     /// </summary>
     public bool IsAviableIntersitial()
     {

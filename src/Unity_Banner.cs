@@ -16,12 +16,12 @@ public class Unity_Banner : Ibanner
 
     public void HideBanner()
     {
-
+        Advertisement.Banner.Hide();
     }
 
     public void loadBanner()
     {
-       
+        Advertisement.Banner.Load(bannerPlacement);
     }
 
     public void loadBanner(GameObject gameobject)
@@ -31,8 +31,7 @@ public class Unity_Banner : Ibanner
 
     public void ShowBanner()
     {
-
-        
+        Advertisement.Banner.Show(bannerPlacement);
     }
 
    

@@ -15,8 +15,6 @@ public class crosspromostart : MonoBehaviour
 	private void showAd()
 	
 	{
-	
-
-	
+		cross.DisplayAds();
 	}
 }

@@ -1,0 +1,7 @@
+public interface IAds
+{
+	void ini();
+	void LoadAds();
+	void ShowAds();
+	bool IsAviableIntersitial();
+}

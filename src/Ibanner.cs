@@ -1,0 +1,7 @@
+public interface Ibanner
+{
+	bool hasBanner();
+	void loadBanner();
+	void ShowBanner();
+	void HideBanner();
+}

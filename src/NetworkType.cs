@@ -1,0 +1,4 @@
+public enum NetworkType
+{
+	Facebook, UnityAd, AppLovin, ChartBoost, Ironsorce, CustomeAds
+}
