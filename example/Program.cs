@@ -9,16 +9,14 @@ public static class Program
 {
 	public static void Main(string[] args) => Run(args);
 
-	static T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
+	static T Add<T>(string name, Component parent = null) where T : Component, new()
+	{
+		GameObject gameObject = new GameObject(name);
+		if (parent != null) gameObject.transform.SetParent(parent.transform);
+		return gameObject.AddComponent<T>();
+	}
 
 	static GameObject Find(string name) => Engine.scene.First(g => g.name == name);
-
-	static GameObject Child(string name, Component parent)
-	{
-		GameObject child = new GameObject(name);
-		child.transform.SetParent(parent.transform);
-		return child;
-	}
 
 	public static void Run(params string[] args)
 	{
@@ -33,10 +31,10 @@ public static class Program
 		loading.slider.fillAmount = 0;
 		loading.progressText = Add<Text>("Progress");
 		crosspromobanner banner = Add<crosspromobanner>("PromoBanner");
-		Child("PromoImage", banner);
-		Child("PromoClose", banner);
+		Add<Image>("PromoImage", banner);
+		Add<Button>("PromoClose", banner);
 		crosspromobannerbig big = Add<crosspromobannerbig>("BigBanner");
-		big.button = Child("BigButton", big).AddComponent<Button>();
+		big.button = Add<Button>("BigButton", big);
 		big.button.gameObject.AddComponent<Image>();
 		Add<miniMapcam>("Minimap").player = new GameObject("Player").transform;
 		Find("Minimap").transform.position = new Vector3(0, 20, 0);
@@ -62,8 +60,7 @@ public static class Program
 			{
 				string[] call = args[i].Split('.');
 				object[] targets = call[0] == "Unity_Banner" ? new object[] { unityBanner } : Find(call[0]).GetComponents<MonoBehaviour>();
-				object target = targets.First(t => t.GetType().GetMethod(call[1]) != null);
-				MethodInfo method = target.GetType().GetMethod(call[1]);
+				(object target, MethodInfo method) = targets.SelectMany(t => t.GetType().GetMethods().Select(m => (t, m))).Where(c => c.m.Name == call[1]).MinBy(c => c.m.GetParameters().Length);
 				try
 				{
 					method.Invoke(target, method.GetParameters().Select(p => args[++i]).ToArray());
@@ -75,13 +72,12 @@ public static class Program
 		Console.WriteLine("Unity_Banner hasBanner=" + unityBanner.hasBanner());
 		foreach (GameObject g in Engine.scene)
 		{
-			string line = $"{g.name}: active={g.activeSelf} position={g.transform.position} euler={g.transform.eulerAngles}";
 			Text text = g.GetComponent<Text>();
 			Image image = g.GetComponent<Image>();
-			if (text != null) line += " text=\"" + text.text.Replace("\n", "\\n") + "\"";
-			if (image != null) line += $" fill={image.fillAmount:0.##}";
-			if (image?.sprite != null) line += $" sprite={image.sprite.rect.width}x{image.sprite.rect.height}";
-			Console.WriteLine(line);
+			Console.WriteLine($"{g.name}: active={g.activeSelf} position={g.transform.position} euler={g.transform.eulerAngles}"
+				+ (text == null ? "" : $" text=\"{text.text.Replace("\n", "\\n")}\"")
+				+ (image == null ? "" : $" fill={image.fillAmount:0.##}")
+				+ (image?.sprite == null ? "" : $" sprite={image.sprite.rect.width}x{image.sprite.rect.height}"));
 		}
 	}
 }

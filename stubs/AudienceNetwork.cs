@@ -9,26 +9,20 @@ namespace AudienceNetwork
 	public enum AdPosition { TOP, BOTTOM }
 	public enum AdSize { BANNER_HEIGHT_50 }
 
-	public class AdView
+	public record AdView(string placementId, AdSize size)
 	{
 		public FBAdViewBridgeCallback AdViewDidLoad, AdViewWillLogImpression, AdViewDidClick;
 		public FBAdViewBridgeErrorCallback AdViewDidFailWithError;
-		string placementId;
-
-		public AdView(string placementId, AdSize size) { this.placementId = placementId; }
-		public void Register(GameObject gameObject) => Debug.Log("AdView.Register " + gameObject.name);
+		public void Register(GameObject gameObject) { }
 		public void LoadAd() { Debug.Log("AdView.LoadAd " + placementId); AdViewDidLoad(); }
 		public bool Show(AdPosition position) { Debug.Log("AdView.Show " + position); return true; }
 		public void Dispose() => Debug.Log("AdView.Dispose " + placementId);
 	}
 
-	public class InterstitialAd
+	public record InterstitialAd(string placementId)
 	{
-		string placementId;
 		bool loaded;
-
-		public InterstitialAd(string placementId) { this.placementId = placementId; }
-		public void Register(GameObject gameObject) => Debug.Log("InterstitialAd.Register " + gameObject.name);
+		public void Register(GameObject gameObject) { }
 		public void LoadAd() { Debug.Log("InterstitialAd.LoadAd " + placementId); loaded = true; }
 		public bool IsValid() => loaded;
 		public bool Show() { Debug.Log("InterstitialAd.Show " + placementId); loaded = false; return true; }

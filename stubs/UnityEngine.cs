@@ -17,31 +17,20 @@ namespace UnityEngine
 		public static ScreenOrientation orientation;
 	}
 
-	public struct Vector2
-	{
-		public float x, y;
-		public Vector2(float x, float y) { this.x = x; this.y = y; }
-	}
+	public record struct Vector2(float x, float y);
 
-	public struct Vector3
+	public record struct Vector3(float x, float y, float z)
 	{
-		public float x, y, z;
-		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 
-	public struct Quaternion
+	public record struct Quaternion(Vector3 eulerAngles)
 	{
-		public Vector3 eulerAngles;
 		static float Deg(float a) => (a % 360 + 360) % 360;
-		public static Quaternion Euler(float x, float y, float z) => new Quaternion { eulerAngles = new Vector3(Deg(x), Deg(y), Deg(z)) };
+		public static Quaternion Euler(float x, float y, float z) => new(new Vector3(Deg(x), Deg(y), Deg(z)));
 	}
 
-	public struct Rect
-	{
-		public float x, y, width, height;
-		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-	}
+	public record struct Rect(float x, float y, float width, float height);
 
 	public static class Mathf
 	{
@@ -70,37 +59,28 @@ namespace UnityEngine
 		public static T FromJson<T>(string json) => json == "" ? default : JsonSerializer.Deserialize<T>(json, new JsonSerializerOptions { IncludeFields = true });
 	}
 
-	public class AndroidJavaObject
+	public record AndroidJavaObject(string name)
 	{
-		protected string name;
-		public AndroidJavaObject(string name) { this.name = name; }
 		public override string ToString() => name;
 	}
 
-	public class AndroidJavaClass : AndroidJavaObject
+	public record AndroidJavaClass(string className) : AndroidJavaObject(className)
 	{
-		public AndroidJavaClass(string className) : base(className) { }
-		public void CallStatic(string methodName, params object[] args) => Debug.Log("AndroidJavaClass " + name + "." + methodName + "(" + string.Join(", ", args) + ")");
+		public void CallStatic(string methodName, params object[] args) => Debug.Log($"AndroidJavaClass {name}.{methodName}({string.Join(", ", args)})");
 		public T GetStatic<T>(string fieldName) where T : AndroidJavaObject => (T)new AndroidJavaObject(name + "." + fieldName);
 	}
 
-	public class Texture2D
-	{
-		public int width, height;
-	}
+	public record Texture2D(int width, int height);
 
-	public class Sprite
+	public record Sprite(Rect rect, Vector2 pivot)
 	{
-		public Texture2D texture;
-		public Rect rect;
-		public Vector2 pivot;
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect, pivot = pivot };
+		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new(rect, pivot);
 	}
 
 	public class WWW : IDisposable
 	{
 		static HttpClient http = new HttpClient();
-		byte[] bytes = new byte[0];
+		byte[] bytes = new byte[24];
 		public string text = "";
 
 		public WWW(string url)
@@ -115,16 +95,12 @@ namespace UnityEngine
 			catch (Exception e) { Debug.Log("WWW " + url + ": " + e.GetBaseException().Message); }
 		}
 
-		public Texture2D texture => bytes.Length < 24 ? new Texture2D() : new Texture2D { width = Big(16), height = Big(20) };
-		int Big(int i) => bytes[i] << 24 | bytes[i + 1] << 16 | bytes[i + 2] << 8 | bytes[i + 3];
+		public Texture2D texture => new(Big(16), Big(20));
+		int Big(int i) => bytes.Length < 24 ? 0 : bytes[i] << 24 | bytes[i + 1] << 16 | bytes[i + 2] << 8 | bytes[i + 3];
 		public void Dispose() { }
 	}
 
-	public class WaitForSeconds
-	{
-		public float seconds;
-		public WaitForSeconds(float seconds) { this.seconds = seconds; }
-	}
+	public record WaitForSeconds(float seconds);
 
 	public class AsyncOperation
 	{
@@ -145,14 +121,15 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation;
 		internal List<Transform> children = new List<Transform>();
+		public int childCount => children.Count;
+		public Transform GetChild(int index) => children[index];
+		public void SetParent(Transform parent) => parent.children.Add(this);
+
 		public Vector3 eulerAngles
 		{
 			get => rotation.eulerAngles;
 			set => rotation = Quaternion.Euler(value.x, value.y, value.z);
 		}
-		public int childCount => children.Count;
-		public Transform GetChild(int index) => children[index];
-		public void SetParent(Transform parent) => parent.children.Add(this);
 
 		public void LookAt(Transform target)
 		{
@@ -193,9 +170,15 @@ namespace UnityEngine
 	public class MonoBehaviour : Component
 	{
 		internal bool started;
-		public void StartCoroutine(IEnumerator routine) => Engine.Start(this, routine);
-		public void Invoke(string methodName, float time) => Engine.invokes.Add((this, methodName, Engine.time + time));
+		public void StartCoroutine(IEnumerator routine) => Engine.Step(this, new Stack<IEnumerator>(new[] { routine }));
+		public void Invoke(string methodName, float time) => StartCoroutine(Later(methodName, time));
 		public static void print(object message) => Debug.Log(message);
+
+		IEnumerator Later(string methodName, float time)
+		{
+			yield return new WaitForSeconds(time);
+			Engine.Send(this, methodName);
+		}
 
 		public static void Destroy(GameObject gameObject)
 		{
@@ -208,7 +191,6 @@ namespace UnityEngine
 	{
 		public static float time;
 		public static List<GameObject> scene = new List<GameObject>();
-		internal static List<(MonoBehaviour owner, string method, float at)> invokes = new();
 		static List<(MonoBehaviour owner, Stack<IEnumerator> stack, Func<bool> ready)> routines = new();
 		static int frame;
 
@@ -216,44 +198,38 @@ namespace UnityEngine
 		{
 			for (float end = time + seconds; time < end; time += 1f / 16, frame++)
 			{
-				List<MonoBehaviour> live = Live();
-				foreach (MonoBehaviour m in live.Where(m => !m.started)) { m.started = true; Send(m, "Start"); }
-				foreach (MonoBehaviour m in Live()) Send(m, "Update");
-				foreach (var call in invokes.Where(c => c.at <= time).ToList())
+				foreach (MonoBehaviour m in Live().Where(m => !m.started))
 				{
-					invokes.Remove(call);
-					if (Alive(call.owner)) Send(call.owner, call.method);
+					m.started = true;
+					Send(m, "Start");
 				}
+				foreach (MonoBehaviour m in Live()) Send(m, "Update");
 				foreach (var routine in routines.ToList())
 				{
-					if (!Alive(routine.owner)) routines.Remove(routine);
-					else if (routine.ready()) { routines.Remove(routine); Step(routine.owner, routine.stack); }
+					if (!scene.Contains(routine.owner.gameObject)) routines.Remove(routine);
+					else if (routine.ready())
+					{
+						routines.Remove(routine);
+						Step(routine.owner, routine.stack);
+					}
 				}
 				foreach (MonoBehaviour m in Live()) Send(m, "LateUpdate");
 			}
 		}
 
 		static List<MonoBehaviour> Live() => scene.Where(g => g.activeSelf).SelectMany(g => g.GetComponents<MonoBehaviour>()).ToList();
-		static bool Alive(MonoBehaviour m) => scene.Contains(m.gameObject);
 
 		internal static void Send(object target, string message)
 		{
 			MethodInfo method = target.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			try
 			{
-				if (method?.Invoke(target, null) is IEnumerator routine) Start((MonoBehaviour)target, routine);
+				if (method?.Invoke(target, null) is IEnumerator routine) ((MonoBehaviour)target).StartCoroutine(routine);
 			}
 			catch (TargetInvocationException e) { Debug.Log(e.InnerException); }
 		}
 
-		internal static void Start(MonoBehaviour owner, IEnumerator routine)
-		{
-			Stack<IEnumerator> stack = new Stack<IEnumerator>();
-			stack.Push(routine);
-			Step(owner, stack);
-		}
-
-		static void Step(MonoBehaviour owner, Stack<IEnumerator> stack)
+		internal static void Step(MonoBehaviour owner, Stack<IEnumerator> stack)
 		{
 			while (stack.Count > 0)
 			{
