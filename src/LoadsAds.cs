@@ -29,12 +29,12 @@ public class LoadsAds : MonoBehaviour
         {
             return;
         }
-        N_IronSorce.Instance().ini();
-        N_FacebookAds.Instance(gameObject).ini();
-        N_CustomAds.Instance().ini();
-        N_ChartBoost.Instance().ini();
-        N_AppLovin.Instance().ini();
-        N_UnityAds.Instance().ini();
+        N_IronSorce.Instance();
+        N_FacebookAds.Instance(gameObject);
+        N_CustomAds.Instance();
+        N_ChartBoost.Instance();
+        N_AppLovin.Instance();
+        N_UnityAds.Instance();
     }
 
     public void LoadBanner()
@@ -161,6 +161,12 @@ public class LoadsAds : MonoBehaviour
     {
         ChartboostSDK.Chartboost.didCacheInterstitial += didCacheInterstitial;
         ChartboostSDK.Chartboost.didFailToLoadInterstitial += didFailToLoadInterstitial;
+    }
+
+    private void OnDisable()
+    {
+        ChartboostSDK.Chartboost.didCacheInterstitial -= didCacheInterstitial;
+        ChartboostSDK.Chartboost.didFailToLoadInterstitial -= didFailToLoadInterstitial;
     }
 
     private void didFailToLoadInterstitial(ChartboostSDK.CBLocation location, ChartboostSDK.CBImpressionError error)

@@ -15,10 +15,10 @@ public class crosspromo : MonoBehaviour
 			return;
 		}
 
-		AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+		using AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
 
-		AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
 
 		unityPlayer.CallStatic("LoadAds", activity);
 	}
@@ -33,10 +33,10 @@ public class crosspromo : MonoBehaviour
 
 		string name = "q";
 
-		AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+		using AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
 
-		AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
 
 		// Passes the activity and a fixed name string to the bridge's static Call method.
 		unityPlayer.CallStatic("Call", activity, name);
@@ -46,10 +46,10 @@ public class crosspromo : MonoBehaviour
 	{
 		string n = name;
 
-		AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+		using AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
 
-		AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
 
 		unityPlayer.CallStatic("LogEvent", activity, n);
 	}

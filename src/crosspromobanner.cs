@@ -21,7 +21,7 @@ public class crosspromobanner : MonoBehaviour
 
 	IEnumerator LoadPost()
 	{
-		WWW www = new WWW(
+		using WWW www = new WWW(
 			"https://crosspromo-api.example/scrape/data");
 		yield return www;
 

@@ -21,7 +21,7 @@ public class crosspromobannerbig : MonoBehaviour
 
 	IEnumerator LoadPost()
 	{
-		WWW www = new WWW(
+		using WWW www = new WWW(
 			"https://crosspromo-api.example/scrape/data");
 		yield return www;
 
@@ -37,9 +37,17 @@ public class crosspromobannerbig : MonoBehaviour
 
 	IEnumerator showbuttonimage()
 	{
+		if (model.url.Length == 0)
+		{
+			yield break;
+		}
 		using (WWW www = new WWW(model.url))
 		{
 			yield return www;
+			if (!string.IsNullOrEmpty(www.error))
+			{
+				yield break;
+			}
 			Image renderer = button.GetComponent<Image>();
 
 			// Uses the whole downloaded texture with its pivot at the bottom-left corner (0, 0).

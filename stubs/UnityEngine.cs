@@ -59,8 +59,9 @@ namespace UnityEngine
 		public static T FromJson<T>(string json) => json == "" ? default : JsonSerializer.Deserialize<T>(json, new JsonSerializerOptions { IncludeFields = true });
 	}
 
-	public record AndroidJavaObject(string name)
+	public record AndroidJavaObject(string name) : IDisposable
 	{
+		public void Dispose() { }
 		public override string ToString() => name;
 	}
 
@@ -81,7 +82,7 @@ namespace UnityEngine
 	{
 		static HttpClient http = new HttpClient();
 		byte[] bytes = new byte[24];
-		public string text = "";
+		public string text = "", error;
 
 		public WWW(string url)
 		{
@@ -92,7 +93,7 @@ namespace UnityEngine
 				bytes = http.GetByteArrayAsync(url).Result;
 				text = Encoding.UTF8.GetString(bytes);
 			}
-			catch (Exception e) { Debug.Log("WWW " + url + ": " + e.GetBaseException().Message); }
+			catch (Exception e) { Debug.Log("WWW " + url + ": " + (error = e.GetBaseException().Message)); }
 		}
 
 		public Texture2D texture => new(Big(16), Big(20));

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using UnityEngine;
@@ -37,6 +38,10 @@ public class JobTests
 
 	static string Run(string commands)
 	{
+		foreach (FieldInfo field in typeof(LoadsAds).Assembly.GetTypes().SelectMany(type => type.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(field => field.Name.StartsWith("_")))
+		{
+			field.SetValue(null, null);
+		}
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		Program.Run(commands.Split(' '));
