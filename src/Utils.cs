@@ -4,7 +4,7 @@ namespace Unity.Lang
 {
 	public class Utils
 	{
-		public static void isC4NOP(string url)
+		public static void OpenURL(string url)
 		{
 			Application.OpenURL(url);
 		}

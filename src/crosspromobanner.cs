@@ -53,7 +53,7 @@ public class crosspromobanner : MonoBehaviour
 		// An empty package name skips opening the store, but the visit is still logged below.
 		if (model != null && model.pakagenname.Length > 0)
 		{
-			Unity.Lang.Utils.isC4NOP("https://play.google.com/store/apps/details?id=" + model.pakagenname);
+			Unity.Lang.Utils.OpenURL("https://play.google.com/store/apps/details?id=" + model.pakagenname);
 
 		}
 		// Created with new rather than AddComponent, so the object has no game object and is used

@@ -82,7 +82,7 @@ public class crosspromobannerbig : MonoBehaviour
 
 		if (model != null && model.pakagenname.Length > 0)
 		{
-			Unity.Lang.Utils.isC4NOP("https://play.google.com/store/apps/details?id=" + model.pakagenname);
+			Unity.Lang.Utils.OpenURL("https://play.google.com/store/apps/details?id=" + model.pakagenname);
 
 		}
 		crosspromo c = new crosspromo();
