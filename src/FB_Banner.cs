@@ -30,10 +30,10 @@ public class FB_Banner : Ibanner
 	static FBAdViewBridgeErrorCallback errorCallback;
 
 
-	static FBAdViewBridgeCallback firstCallback;
+	static FBAdViewBridgeCallback impressionCallback;
 
 
-	static FBAdViewBridgeCallback secondCallback;
+	static FBAdViewBridgeCallback clickCallback;
 
 	public static FB_Banner Instance(GameObject gameObject)
 	{
@@ -68,8 +68,8 @@ public class FB_Banner : Ibanner
 		adView.Register(_gameobject);
 		adView.AdViewDidLoad = OnBannerLoaded;
 		adView.AdViewDidFailWithError = errorCallback = OnBannerFailed;
-		adView.AdViewWillLogImpression = firstCallback = OnBannerImpression;
-		adView.AdViewDidClick = secondCallback = OnBannerClicked;
+		adView.AdViewWillLogImpression = impressionCallback = OnBannerImpression;
+		adView.AdViewDidClick = clickCallback = OnBannerClicked;
 		adView.LoadAd();
 	}
 
