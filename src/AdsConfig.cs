@@ -24,8 +24,7 @@ public class AdsConfig : MonoBehaviour
     public static List<NetworkType> NetWorks()
 
     {
-        List<NetworkType> _NetWorks = new List<NetworkType>() { NetworkType.Facebook, NetworkType.UnityAd, NetworkType.AppLovin, NetworkType.ChartBoost, NetworkType.Ironsorce, NetworkType.CustomeAds };
-        return _NetWorks;
+        return new List<NetworkType>() { NetworkType.Facebook, NetworkType.UnityAd, NetworkType.AppLovin, NetworkType.ChartBoost, NetworkType.Ironsorce, NetworkType.CustomeAds };
     }
 
   

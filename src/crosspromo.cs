@@ -44,13 +44,11 @@ public class crosspromo : MonoBehaviour
 
 	public void LogEvent(string name)
 	{
-		string n = name;
-
 		using AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
 
 		using AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		using AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
 
-		unityPlayer.CallStatic("LogEvent", activity, n);
+		unityPlayer.CallStatic("LogEvent", activity, name);
 	}
 }
