@@ -15,12 +15,12 @@ public class crosspromo : MonoBehaviour
 			return;
 		}
 
-		using AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+		using AndroidJavaClass bridge = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
 
-		using AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		using AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
-		unityPlayer.CallStatic("LoadAds", activity);
+		bridge.CallStatic("LoadAds", activity);
 	}
 
 	//call intersitial action 
@@ -33,22 +33,22 @@ public class crosspromo : MonoBehaviour
 
 		string name = "q";
 
-		using AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+		using AndroidJavaClass bridge = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
 
-		using AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		using AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
 		// Passes the activity and a fixed name string to the bridge's static Call method.
-		unityPlayer.CallStatic("Call", activity, name);
+		bridge.CallStatic("Call", activity, name);
 	}
 
 	public void LogEvent(string name)
 	{
-		using AndroidJavaClass unityPlayer = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
+		using AndroidJavaClass bridge = new AndroidJavaClass("network.cusomeads.com.customads.AndrodiUnityBrigde");
 
-		using AndroidJavaClass classtype = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		using AndroidJavaObject activity = classtype.GetStatic<AndroidJavaObject>("currentActivity");
+		using AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		using AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
-		unityPlayer.CallStatic("LogEvent", activity, name);
+		bridge.CallStatic("LogEvent", activity, name);
 	}
 }
